@@ -42,9 +42,9 @@ namespace PriviZo.MediaComponentPlugin
             
             // The audio item is built from the updated settings before Create attaches it under
             // parent.
-            var item3dImage = new PriviZo.MediaComponent.ItemAudio(traitObj);
-            item3dImage.Create(parent);
-            return item3dImage;
+            var item = new PriviZo.MediaComponent.ItemAudio(traitObj);
+            item.Create(parent);
+            return item;
         }
 
         #endregion

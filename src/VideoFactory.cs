@@ -39,9 +39,9 @@ namespace PriviZo.MediaComponentPlugin
                 traitObj.VideoPath = realPath;
             }
             
-            var item3dImage = new ItemVideo(traitObj);
-            item3dImage.Create(parent);
-            return item3dImage;
+            var item = new ItemVideo(traitObj);
+            item.Create(parent);
+            return item;
         }
 
         #endregion
