@@ -24,7 +24,7 @@ namespace PriviZo.MediaComponentPlugin
         public BaseInstance Create(string buildParam, GameObject parent)
         {
             if (String.IsNullOrEmpty(buildParam))
-                throw new System.ArgumentNullException("buildParam");
+                throw new ArgumentNullException("buildParam");
             if (null == parent)
                 throw new ArgumentNullException("parent");
 
@@ -42,7 +42,7 @@ namespace PriviZo.MediaComponentPlugin
             
             // The audio item is built from the updated settings before Create attaches it under
             // parent.
-            var item = new PriviZo.MediaComponent.ItemAudio(traitObj);
+            var item = new ItemAudio(traitObj);
             item.Create(parent);
             return item;
         }

@@ -24,7 +24,7 @@ namespace PriviZo.MediaComponentPlugin
         public BaseInstance Create(string buildParam, GameObject parent)
         {
             if (String.IsNullOrEmpty(buildParam))
-                throw new System.ArgumentNullException("buildParam");
+                throw new ArgumentNullException("buildParam");
             if (null == parent)
                 throw new ArgumentNullException("parent");
 
